@@ -1,0 +1,13 @@
+using Patterns = Microsoft.WindowsMobile.PocketOutlook.RecurrenceType;
+
+namespace DefaultFolders {
+	/// <summary>
+	/// Same numbers as the Calendar, Contacts and Tasks members of FolderKinds2.FolderKind; keep
+	/// the two in step.
+	/// </summary>
+	internal enum ItemClass {
+		Calendar = 9,
+		Contacts = 10,
+		Tasks = 13
+	}
+}

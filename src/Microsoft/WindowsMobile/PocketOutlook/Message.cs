@@ -1,0 +1,121 @@
+namespace Microsoft.WindowsMobile.PocketOutlook {
+    using System;
+    
+    public partial class Message {
+        private ItemId itemId;
+        private Recipient sender;
+        private bool read;
+        private DateTime received;
+        private DateTime lastModified;
+        internal ItemState State;
+
+        internal IntPtr ItemPointer;
+
+        static Message() {
+        }
+
+        /// <summary>
+        /// Creates the native message in the given store and records its entry id; each open is
+        /// paired with the OnItemReleased in ReleaseHandle.
+        /// </summary>
+        internal void BindItemId(IntPtr e) {
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.CreateMessage(e, ((uint)(16777216)), ref ItemPointer));
+            IntPtr ptr = new IntPtr(0);
+            uint num2 = 0;
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetEntryId(ItemPointer, ref ptr, ref num2));
+            itemId = new ItemId(ptr, num2);
+            PimPropertyAccess.ItemPropertyReader.OnItemOpened();
+        }
+
+        /// <summary>
+        /// Requires a non-null item id; it reopens the item into ItemPointer.
+        /// </summary>
+        internal void LoadItemId() {
+            uint res = 0;
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.OpenEntry(PimPropertyAccess.ItemPropertyReader.GetSession().SessionPointer, itemId.Handle, itemId.Tag, ref res, ref ItemPointer));
+            PimPropertyAccess.ItemPropertyReader.OnItemOpened();
+        }
+
+        internal void LoadProperties() {
+            string to = PimPropertyAccess.ItemPropertyReader.GetStringProperty(this.ItemPointer, ((uint)(203358239)));
+            string name = PimPropertyAccess.ItemPropertyReader.GetStringProperty(this.ItemPointer, ((uint)(203030559)));
+            sender = new Recipient(name, to);
+            uint num = 0;
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, ((uint)(235339779)), ref num);
+            read = ((num & 1) 
+                        != 0);
+            received = PimPropertyAccess.ItemPropertyReader.GetTimeProperty(ItemPointer, PimPropertyAccess.ItemPropertyReader.TimeProperty.Received);
+            lastModified = PimPropertyAccess.ItemPropertyReader.GetTimeProperty(ItemPointer, PimPropertyAccess.ItemPropertyReader.TimeProperty.LastModified);
+        }
+
+        internal void SaveReadFlag() {
+            uint current = 0;
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, ((uint)(235339779)), ref current);
+            // Only bit 0 is changed; example: with read false, 7 becomes 6.
+            current = ((read == true) 
+                        ? (current | 1) 
+                        : (current & 4294967294));
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, ((uint)(235339779)), current);
+        }
+
+        internal void ReleaseHandle() {
+            PimPropertyAccess.ItemPropertyReader.OnItemReleased();
+            PocketOutlookInterop.PimInterop.FreeHandle(ref ItemPointer);
+        }
+
+        internal void DisposeItemId() {
+            if ((itemId != null)) {
+                itemId.Dispose();
+                itemId = null;
+            }
+        }
+
+        /// <summary>
+        /// Frees the native entry id when the message is collected without DisposeItemId having
+        /// been called.
+        /// </summary>
+        ~Message() {
+            if ((this.ItemId != null)) {
+                this.ItemId.Dispose();
+            };
+        }
+
+        public ItemId ItemId {
+            get {
+                return itemId;
+            }
+        }
+
+        public Recipient From {
+            get {
+                return sender;
+            }
+        }
+
+        public bool Read {
+            get {
+                return read;
+            }
+            set {
+                read = value;
+            }
+        }
+
+        public DateTime Received {
+            get {
+                return received;
+            }
+        }
+
+        public DateTime LastModified {
+            get {
+                return lastModified;
+            }
+        }
+
+        internal enum ItemState : int {
+            Unsent = 0,
+            Existing = 1,
+        }
+    }
+}
