@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using Microsoft.WindowsCE.Forms;
 using Microsoft.WindowsMobile.PocketOutlook;
 using Microsoft.WindowsMobile.PocketOutlook.MessageInterception;
+using Message = Microsoft.WindowsCE.Forms.Message;
 
 namespace OutlookNotifications
 {
@@ -12,6 +13,40 @@ namespace OutlookNotifications
 	/// </summary>
 	internal class ItemStore : IDisposable
 	{
+        /// <summary>
+        /// Opens the messaging session, reads the e-mail accounts and the SMS account, and
+        /// registers the notification window with the store.
+        /// </summary>
+        internal ItemStore()
+        {
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.OpenSession(ref NativeHandle));
+            _emailAccounts = new EmailAccountCollection();
+            int count = 0;
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetAccountCount(NativeHandle, ref count));
+            for (int i = 0; i < count; i++)
+            {
+                IntPtr account = IntPtr.Zero;
+                PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.OpenAccount(NativeHandle, i, ref account));
+                _emailAccounts.AddAccount(new EmailAccount(account, GetAccountId(account), this));
+            }
+            IntPtr smsAccount = IntPtr.Zero;
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.OpenSmsAccount(NativeHandle, ref smsAccount);
+            if (smsAccount != IntPtr.Zero)
+                _smsAccount = new SmsAccount(smsAccount, GetAccountId(smsAccount), this);
+            _AppointmentFilter = new NotificationWindow();
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.RegisterNotifications(_AppointmentFilter.Hwnd));
+            IsRegistered = true;
+            ItemChanged += _sessionAccounts_ItemDeleted;
+        }
+
+        private static ItemId GetAccountId(IntPtr account)
+        {
+            IntPtr entryId = IntPtr.Zero;
+            uint size = 0;
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetEntryId(account, ref entryId, ref size));
+            return new ItemId(entryId, size);
+        }
+
         /// <summary>
         /// Passes false so that managed members, which may already be finalized, are left alone and
         /// only the native release runs.
@@ -138,16 +173,16 @@ namespace OutlookNotifications
             {
                 foreach (EmailAccount account in _emailAccounts)
                 {
-                    if (e.db27hA4mX() == account.Zs2bUiUuY())
+                    if (e.db27hA4mX() == account.GetItemId())
                     {
                         // Sets the deleted flag appropriately.
-                        account.fe(false);
+                        account.SetOwnsHandle(false);
                         return;
                     }
                 }
                 // The message may be from the SMS account
-                if (_smsAccount.Zs2bUiUuY() == e.db27hA4mX())
-                    _smsAccount.fe(false);
+                if (_smsAccount.GetItemId() == e.db27hA4mX())
+                    _smsAccount.SetOwnsHandle(false);
             }
         }
 

@@ -14,6 +14,18 @@ namespace PimSessions
         private TaskFolder taskFolder;
         private global::PimHandles.ItemHandleTable handleTable;
 
+        /// <summary>
+        /// Opens the Pocket Outlook session and its contact, calendar and task folders.
+        /// </summary>
+        internal OutlookSession2()
+        {
+            global::PocketOutlookInterop.PimInterop.CheckHResult(NativeMethods.Open(ref Handle));
+            handleTable = new global::PimHandles.ItemHandleTable();
+            contactFolder = new ContactFolder(Handle);
+            appointmentFolder = new AppointmentFolder(Handle);
+            taskFolder = new TaskFolder(Handle);
+        }
+
         [DebuggerStepThrough]
         public ContactFolder GetContactFolder()
         {

@@ -148,7 +148,7 @@ namespace PocketOutlookInterop
 			{
 				case FolderKinds.ItemClass.Contacts:
 					return new Contact(folder, itemHandle);
-				case FolderKinds.ItemClass.Appointments:
+				case FolderKinds.ItemClass.Calendar:
 					return new Appointment(folder, itemHandle);
 				case FolderKinds.ItemClass.Tasks:
 					return new Task(folder, itemHandle);

@@ -68,7 +68,7 @@ namespace SmsHandles
 			EnsureValid();
 			// Reads a fixed property id through Handle, only after the validity check above has
 			// passed.
-			return PimPropertyAccess.ItemPropertyReader.JeI57K8sE(Handle, 805371935u);
+			return PimPropertyAccess.ItemPropertyReader.GetStringProperty(Handle, 805371935u);
 		}
 
 		internal nint Handle;

@@ -1,6 +1,6 @@
 using System;
 using PimInterop = PocketOutlookInterop.PimInterop;
-using ItemStore = PimStores.ItemStore;
+using ItemStore = OutlookNotifications.ItemStore;
 using ItemPropertyReader = PimPropertyAccess.ItemPropertyReader;
 
 namespace Microsoft.WindowsMobile.PocketOutlook
@@ -23,6 +23,14 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			{
 				return ItemPropertyReader.GetStringProperty(handle, 805371935u);
 			}
+		}
+
+		internal Account(IntPtr handle, ItemId itemId, ItemStore store)
+		{
+			this.handle = handle;
+			this.itemId = itemId;
+			this.store = store;
+			ownsHandle = true;
 		}
 
 		~Account()

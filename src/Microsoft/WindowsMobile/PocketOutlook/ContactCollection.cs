@@ -63,7 +63,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         /// value.
         /// </summary>
         public override int Add(PimItem value) {
-            return AddItem(value, FolderKinds.ItemClass.Contact);
+            return AddItem(value, FolderKinds.ItemClass.Contacts);
         }
 
         /// <summary>

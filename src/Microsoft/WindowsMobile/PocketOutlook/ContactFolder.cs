@@ -7,7 +7,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
     /// </summary>
     public class ContactFolder : Folder {
         internal ContactFolder(IntPtr poomStore) : 
-                base(poomStore, FolderKinds.ItemClass.Contact) {
+                base(poomStore, FolderKinds.ItemClass.Contacts) {
             ItemCollection = new ContactCollection(StorePointer, this);
         }
 

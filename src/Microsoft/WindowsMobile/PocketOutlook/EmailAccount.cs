@@ -1,10 +1,9 @@
 namespace Microsoft.WindowsMobile.PocketOutlook {
     using System;
-    using Microsoft.WindowsMobile.Utilities;
 
     public class EmailAccount : Account {
         private PocketOutlookAccounts.EmailAccountHandle mailStoreHandle;
-        internal EmailAccount(IntPtr accountPtr, ItemId AccountId, PimStores.ItemStore mailStore) : 
+        internal EmailAccount(IntPtr accountPtr, ItemId AccountId, OutlookNotifications.ItemStore mailStore) : 
                 base(accountPtr, AccountId, mailStore) {
         }
 

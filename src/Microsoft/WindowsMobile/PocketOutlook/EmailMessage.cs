@@ -22,7 +22,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         /// there are no accounts.
         /// </summary>
         public EmailMessage() {
-            mailStore = PimPropertyAccess.ItemPropertyReader.GetSession().GetAccounts()[0].GetMailStore();
+            mailStore = PimPropertyAccess.ItemPropertyReader.GetSession().GetEmailAccounts()[0].GetMailStore();
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
             State = Message.ItemState.Existing;
             this.LoadItemId();
             this.LoadProperties();
-            mailStore = PimPropertyAccess.ItemPropertyReader.GetSession().GetAccounts()[0].GetMailStore();
+            mailStore = PimPropertyAccess.ItemPropertyReader.GetSession().GetEmailAccounts()[0].GetMailStore();
             toRecipients = new RecipientCollection(this, PimPropertyAccess.ItemPropertyReader.RecipientKind.To);
             ccRecipients = new RecipientCollection(this, PimPropertyAccess.ItemPropertyReader.RecipientKind.CC);
             bccRecipients = new RecipientCollection(this, PimPropertyAccess.ItemPropertyReader.RecipientKind.Bcc);
@@ -145,7 +145,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
                 // A message that has never been sent gets a new native item in the first account's
                 // store; otherwise its item is reopened.
                 if ((this.ItemId == null)) {
-                    this.BindItemId(PimPropertyAccess.ItemPropertyReader.GetSession().GetAccounts()[0].GetMailStore().handle);
+                    this.BindItemId(PimPropertyAccess.ItemPropertyReader.GetSession().GetEmailAccounts()[0].GetMailStore().handle);
                 }
                 else {
                     this.LoadItemId();
@@ -198,7 +198,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         /// ArgumentException before anything is written.
         /// </summary>
         public void Send(string accountName) {
-            EmailAccount account = PimPropertyAccess.ItemPropertyReader.GetSession().GetAccounts()[accountName];
+            EmailAccount account = PimPropertyAccess.ItemPropertyReader.GetSession().GetEmailAccounts()[accountName];
             if ((account == null)) {
                 throw new ArgumentException(TextHelper.DecodeBase64Unicode("SQBuAGMAbwByAHIAZQBjAHQAIABhAGMAYwBvAHUAbgB0ACAAbgBhAG0AZQA="));
             }

@@ -6,7 +6,22 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         internal IntPtr FolderPointer;
         internal FolderKinds.ItemClass FolderKind;
         internal PimItemCollection ItemCollection;
+        /// <summary>
+        /// Opens the store's folder of the given kind.
+        /// </summary>
+        internal Folder(IntPtr poomStore, FolderKinds.ItemClass kind) {
+            StorePointer = poomStore;
+            FolderKind = kind;
+            PocketOutlookInterop.PimInterop.CheckHResult(PocketOutlookInterop.PimInterop.NativeMethods.OpenFolder(poomStore, kind, ref FolderPointer));
+        }
+
         static Folder() {
+        }
+
+        public PimItemCollection Items {
+            get {
+                return ItemCollection;
+            }
         }
 
         /// <summary>

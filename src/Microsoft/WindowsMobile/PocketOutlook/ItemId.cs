@@ -9,6 +9,27 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         internal int IdValue;
         internal IntPtr Handle;
         internal uint Tag;
+        internal ItemId() {
+        }
+
+        /// <summary>
+        /// The simple id of a Pocket Outlook item: its object id.
+        /// </summary>
+        internal ItemId(IntPtr itemPointer) {
+            PocketOutlookInterop.PimInterop.CheckHResult(ItemId.NativeMethods.GetItemOid(itemPointer, ref IdValue));
+            Kind = ItemId.IdKind.Simple;
+        }
+
+        /// <summary>
+        /// The composite id of a messaging object: its native entry id and that id's size in
+        /// bytes. The id owns the entry id and frees it on Dispose.
+        /// </summary>
+        internal ItemId(IntPtr entryId, uint size) {
+            Handle = entryId;
+            Tag = size;
+            Kind = ItemId.IdKind.Composite;
+        }
+
         static ItemId() {
         }
 
@@ -36,7 +57,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
                 }
                 if ((x.Kind == ItemId.IdKind.Composite)) {
                     uint res = 0;
-                    PimPropertyAccess.ItemPropertyReader.OutlookCommands.CompareEntryIds(PimPropertyAccess.ItemPropertyReader.GetSession().SessionPointer, x.Tag, x.Handle, y.Tag, y.Handle, 0, ref res);
+                    PimPropertyAccess.ItemPropertyReader.OutlookCommands.CompareEntryIds(PimPropertyAccess.ItemPropertyReader.GetSession().NativeHandle, x.Tag, x.Handle, y.Tag, y.Handle, 0, ref res);
                     return (res == 1);
                 }
             }

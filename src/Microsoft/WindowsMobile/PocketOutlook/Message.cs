@@ -11,6 +11,16 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
 
         internal IntPtr ItemPointer;
 
+        internal Message() {
+        }
+
+        /// <summary>
+        /// A stored message; LoadItemId opens it.
+        /// </summary>
+        internal Message(ItemId id) {
+            itemId = id;
+        }
+
         static Message() {
         }
 
@@ -32,7 +42,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         /// </summary>
         internal void LoadItemId() {
             uint res = 0;
-            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.OpenEntry(PimPropertyAccess.ItemPropertyReader.GetSession().SessionPointer, itemId.Handle, itemId.Tag, ref res, ref ItemPointer));
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.OpenEntry(PimPropertyAccess.ItemPropertyReader.GetSession().NativeHandle, itemId.Handle, itemId.Tag, ref res, ref ItemPointer));
             PimPropertyAccess.ItemPropertyReader.OnItemOpened();
         }
 

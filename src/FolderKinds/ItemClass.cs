@@ -1,6 +1,6 @@
 using Patterns = Microsoft.WindowsMobile.PocketOutlook.RecurrenceType;
 
-namespace DefaultFolders {
+namespace FolderKinds {
 	/// <summary>
 	/// Same numbers as the Calendar, Contacts and Tasks members of FolderKinds2.FolderKind; keep
 	/// the two in step.
