@@ -2278,7 +2278,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			fs.Read(b, 0, (int)fs.Length);
 			try
 			{
-				Bitmap pic = new Bitmap(fs);
+				Image pic = Image.FromStream(fs);
 				ContactNative.SetPictureData(GetItemPointer(), ref b[0], b.Length);
 
 			}
