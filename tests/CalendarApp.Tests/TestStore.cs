@@ -36,6 +36,7 @@ internal static class TestStore
     /// </summary>
     internal static ItemId Find(string nameOrSubject)
     {
+        PimPropertyAccess.ItemPropertyReader.GetSession();
         IntPtr entryId = IntPtr.Zero;
         uint size = 0;
         Assert(FindEntry(nameOrSubject, ref entryId, ref size));
