@@ -179,7 +179,7 @@ namespace PimPropertyAccess
             internal static extern int GetStringProperty(IntPtr handle, uint propertyTag, ref IntPtr buffer);
             [DllImport("pimstore.dll", EntryPoint = "SetStringProperty", CharSet = CharSet.Unicode, SetLastError = true)]
             internal static extern int SetStringProperty(IntPtr handle, uint propertyTag, string value);
-            [DllImport("pimstore.dll", EntryPoint = "GetTimeProperty", SetLastError = true)]
+            [DllImport("pimstore.dll", EntryPoint = "GetDateProperty", SetLastError = true)]
             internal static extern int GetTimeProperty(IntPtr handle, uint propertyTag, ref double value);
             [DllImport("pimstore.dll", EntryPoint = "GetUIntProperty", SetLastError = true)]
             internal static extern int GetUIntProperty(IntPtr handle, uint propertyTag, ref uint value);

@@ -56,13 +56,6 @@ static object *message_of(intptr_t h)
 	return o && o->type == OBJ_MESSAGE ? o : NULL;
 }
 
-static intptr_t object_handle(object *o)
-{
-	intptr_t h = new_handle(H_OBJECT);
-	get_handle(h, H_OBJECT)->obj = o;
-	return h;
-}
-
 static int is_sms(object *account)
 {
 	prop *transport = find_prop(account, TAG_TRANSPORT);
@@ -296,25 +289,6 @@ EXPORT int32_t GetStringProperty(intptr_t h, uint32_t tag, wchar **buffer)
 	if (!o)
 		return E_HANDLE;
 	*buffer = wdup(p ? p->text : NULL);
-	return S_OK;
-}
-
-EXPORT int32_t SetStringProperty(intptr_t h, uint32_t tag, const wchar *value)
-{
-	object *o = mail_object(h);
-	if (!o)
-		return E_HANDLE;
-	set_text(&set_prop(o, tag)->text, value);
-	return S_OK;
-}
-
-EXPORT int32_t GetTimeProperty(intptr_t h, uint32_t tag, double *value)
-{
-	object *o = mail_object(h);
-	prop *p = o ? find_prop(o, tag) : NULL;
-	if (!o)
-		return E_HANDLE;
-	*value = p ? p->value : 0;
 	return S_OK;
 }
 

@@ -11,13 +11,6 @@ static object *item_of(intptr_t h)
 	return x && x->obj->type == OBJ_ITEM ? x->obj : NULL;
 }
 
-static intptr_t object_handle(object *o)
-{
-	intptr_t h = new_handle(H_OBJECT);
-	get_handle(h, H_OBJECT)->obj = o;
-	return h;
-}
-
 static intptr_t collection_handle(int cls, object **list, int count)
 {
 	intptr_t h = new_handle(H_COLLECTION);
@@ -215,26 +208,7 @@ EXPORT int32_t GetItemString(intptr_t item, int32_t id, wchar **value)
 	return S_OK;
 }
 
-EXPORT int32_t SetItemString(intptr_t item, int32_t id, const wchar *value)
-{
-	object *o = item_of(item);
-	if (!o)
-		return E_HANDLE;
-	set_text(&set_prop(o, id)->text, value);
-	return S_OK;
-}
-
-EXPORT int32_t GetItemDate(intptr_t item, int32_t id, double *value)
-{
-	object *o = item_of(item);
-	prop *p = o ? find_prop(o, id) : NULL;
-	if (!o)
-		return E_HANDLE;
-	*value = p ? p->value : 0;
-	return S_OK;
-}
-
-EXPORT int32_t SetItemDate(intptr_t item, int32_t id, double value)
+EXPORT int32_t SetDateProperty(intptr_t item, int32_t id, double value)
 {
 	object *o = item_of(item);
 	if (!o)

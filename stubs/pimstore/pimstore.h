@@ -69,6 +69,7 @@ typedef struct {
 
 /* store.c */
 intptr_t new_handle(int type);
+intptr_t object_handle(object *o);
 handle *get_handle(intptr_t h, int type);
 void release_handle(intptr_t h);
 int open_store(void);

@@ -68,6 +68,34 @@ void release_handle(intptr_t h)
 	pthread_mutex_unlock(&handle_lock);
 }
 
+intptr_t object_handle(object *o)
+{
+	intptr_t h = new_handle(H_OBJECT);
+	get_handle(h, H_OBJECT)->obj = o;
+	return h;
+}
+
+/* The properties that items and messaging objects share the calls for: texts, and dates, which
+ * the messages call times. A date not set reads as 0. */
+EXPORT int32_t SetStringProperty(intptr_t h, uint32_t id, const wchar *value)
+{
+	handle *x = get_handle(h, H_OBJECT);
+	if (!x)
+		return E_HANDLE;
+	set_text(&set_prop(x->obj, id)->text, value);
+	return S_OK;
+}
+
+EXPORT int32_t GetDateProperty(intptr_t h, uint32_t id, double *value)
+{
+	handle *x = get_handle(h, H_OBJECT);
+	prop *p = x ? find_prop(x->obj, id) : NULL;
+	if (!x)
+		return E_HANDLE;
+	*value = p ? p->value : 0;
+	return S_OK;
+}
+
 /* Text */
 int wlen(const wchar *s)
 {

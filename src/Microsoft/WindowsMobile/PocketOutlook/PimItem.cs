@@ -119,8 +119,8 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         }
 
         /// <summary>
-        /// Saves an item that has been added to a folder; an item saved for the first time gets
-        /// its id here.
+        /// Saves an item that has been added to a folder; an item that had no id when it was
+        /// wrapped takes the one the store gave it on adding.
         /// </summary>
         public virtual void Update() {
             if (isAdded) {
@@ -153,11 +153,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
             public static extern int CopyItem(IntPtr item, ref IntPtr copy);
             [DllImport("pimstore.dll", EntryPoint="GetItemString", SetLastError=true)]
             public static extern int GetStringProperty(IntPtr item, int propertyId, ref IntPtr value);
-            [DllImport("pimstore.dll", EntryPoint="SetItemString", CharSet=CharSet.Unicode, SetLastError=true)]
+            [DllImport("pimstore.dll", EntryPoint="SetStringProperty", CharSet=CharSet.Unicode, SetLastError=true)]
             public static extern int SetStringProperty(IntPtr item, int propertyId, string value);
-            [DllImport("pimstore.dll", EntryPoint="GetItemDate", SetLastError=true)]
+            [DllImport("pimstore.dll", EntryPoint="GetDateProperty", SetLastError=true)]
             public static extern int GetDateProperty(IntPtr item, int propertyId, ref double value);
-            [DllImport("pimstore.dll", EntryPoint="SetItemDate", SetLastError=true)]
+            [DllImport("pimstore.dll", EntryPoint="SetDateProperty", SetLastError=true)]
             public static extern int SetDateProperty(IntPtr item, int propertyId, double value);
         }
     }
