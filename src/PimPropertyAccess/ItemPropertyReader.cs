@@ -94,15 +94,12 @@ namespace PimPropertyAccess
         {
             StringBuilder addressList = new StringBuilder();
             StringBuilder nameList = new StringBuilder();
+            string separator = "";
             foreach (Recipient recipient in recipients)
             {
-                if (addressList.Length > 0)
-                {
-                    addressList.Append(ListSeparator);
-                    nameList.Append(ListSeparator);
-                }
-                addressList.Append(recipient.Address);
-                nameList.Append(recipient.Name);
+                addressList.Append(separator).Append(recipient.Address);
+                nameList.Append(separator).Append(recipient.Name);
+                separator = ListSeparator.ToString();
             }
             addresses = addressList.ToString();
             names = nameList.ToString();

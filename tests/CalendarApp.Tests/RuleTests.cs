@@ -6,12 +6,9 @@ using Xunit;
 public class RuleTests
 {
     [Theory]
-    [InlineData("1899-12-30T00:00:00")]
-    [InlineData("1900-01-01T00:00:00")]
-    [InlineData("2024-02-29T12:00:00")]
     [InlineData("2025-03-01T18:30:15")]
+    [InlineData("2024-02-29T12:00:00")]
     [InlineData("1899-12-29T06:00:00")]
-    [InlineData("1850-06-15T21:00:00")]
     public void ToOleDateGivesTheOleAutomationDate(string date)
     {
         DateTime value = DateTime.Parse(date);

@@ -1,7 +1,6 @@
 namespace Microsoft.WindowsMobile.PocketOutlook {
     using System;
     using System.Collections;
-    using System.Runtime.InteropServices;
 
     /// <summary>
     /// The To, CC or Bcc recipients of a message; for a stored message that is open, they are
