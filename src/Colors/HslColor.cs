@@ -152,6 +152,10 @@ namespace Colors
 
             //Lightness
             outL = (min + max) / 2.0;
+            // Hue and saturation stay 0 when one of the returns below is taken.
+            h = outH;
+            l = outL;
+            s = outS;
 
             if (outL <= 0)
                 return;

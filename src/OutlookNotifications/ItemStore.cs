@@ -181,7 +181,7 @@ namespace OutlookNotifications
                     }
                 }
                 // The message may be from the SMS account
-                if (_smsAccount.GetItemId() == e.db27hA4mX())
+                if (_smsAccount != null && _smsAccount.GetItemId() == e.db27hA4mX())
                     _smsAccount.SetOwnsHandle(false);
             }
         }
@@ -288,6 +288,7 @@ namespace OutlookNotifications
 				if (!this._disposed)
 				{
 					PocketOutlookInterop.PimInterop.FreeHandle(ref  _handle);
+					base.Dispose();
 					GC.SuppressFinalize(this);
 					_disposed = true;
 				}

@@ -129,7 +129,7 @@ namespace PocketOutlookInterop
 		{
 			if ((hresult & 0x80000000u) != 0u)
 			{
-				throw new Win32Exception(Marshal.GetLastWin32Error(), TextHelper.DecodeBase64Unicode("TgBhAHQAaQB2AGUAIABtAGUAdABoAG8AZAAgAGMAYQBsAGwAIABmAGEAaQBsAGUAZAAuAA=="));
+				throw new Win32Exception((int)hresult, TextHelper.DecodeBase64Unicode("TgBhAHQAaQB2AGUAIABtAGUAdABoAG8AZAAgAGMAYQBsAGwAIABmAGEAaQBsAGUAZAAuAA=="));
 			}
 		}
 

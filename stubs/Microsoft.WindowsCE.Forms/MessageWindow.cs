@@ -6,7 +6,7 @@ namespace Microsoft.WindowsCE.Forms
     using System;
     using System.Collections;
 
-    public class MessageWindow
+    public class MessageWindow : IDisposable
     {
         private static readonly Hashtable windows = new Hashtable();
         private static int lastHwnd;
@@ -28,6 +28,15 @@ namespace Microsoft.WindowsCE.Forms
 
         protected virtual void WndProc(ref Message m)
         {
+        }
+
+        /// <summary>
+        /// Destroys the window: messages for it are dropped from now on.
+        /// </summary>
+        public void Dispose()
+        {
+            lock (windows)
+                windows.Remove(hwnd);
         }
 
         /// <summary>

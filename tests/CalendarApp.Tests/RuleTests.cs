@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using Colors;
 using Microsoft.WindowsMobile.PocketOutlook;
 using PocketOutlookInterop;
 using Xunit;
@@ -13,6 +15,13 @@ public class RuleTests
     {
         DateTime value = DateTime.Parse(date);
         Assert.Equal(value.ToOADate(), PimInterop.ToOleDate(value), 9);
+    }
+
+    [Fact]
+    public void HslColorOfAGrayGivesTheSameGrayBack()
+    {
+        Color gray = Color.FromArgb(128, 128, 128);
+        Assert.Equal(gray.ToArgb(), new HslColor(gray).ToColor().ToArgb());
     }
 
     [Fact]

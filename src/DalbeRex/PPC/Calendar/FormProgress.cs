@@ -91,6 +91,9 @@ namespace DalbeRex.PPC.Calendar
 				{
 					components.Dispose();
 				}
+				DisposeGraphicObjects();
+				boldFont.Dispose();
+				smallFont.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -272,6 +275,7 @@ namespace DalbeRex.PPC.Calendar
 
 				g.DrawImage(customBackground, new Rectangle(0, 0, e.Width, e.Height),
 								0, 0, customBackground.Width, customBackground.Height, GraphicsUnit.Pixel, attribs);
+				attribs.Dispose();
 				// With a custom image the caller's rectangles replace the computed defaults, and
 				// no headline is drawn.
 				rect = rectInfo;
@@ -291,6 +295,7 @@ namespace DalbeRex.PPC.Calendar
 
 			// Fortschrittsbalken zeichnen
 			g.FillRectangle(brushBackground, (int)progressRect.X, (int)progressRect.Y, (int)(progressRect.Width * progress / 100f), (int)progressRect.Height);
+			g.Dispose();
 		}
 
 		#endregion

@@ -74,7 +74,8 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			if (!disposed)
 			{
 				disposed = true;
-				PimInterop.FreeHandle(ref handle);
+				if (ownsHandle)
+					PimInterop.FreeHandle(ref handle);
 				SetOwnsHandle(false);
 			}
 		}

@@ -2254,6 +2254,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 					Marshal.Copy(data, b, 0, length);
 					ms = new MemoryStream();
 					ms.Write(b,0,length);
+					ms.Position = 0;
 					result = new Bitmap(ms);
 					ms.Close();
 				}
@@ -2276,6 +2277,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 			byte[] b = new byte[fs.Length];
 			fs.Read(b, 0, (int)fs.Length);
+			fs.Position = 0;
 			try
 			{
 				Image pic = Image.FromStream(fs);
