@@ -80,6 +80,8 @@ namespace DalbeRex.PPC.Calendar
 					components.Dispose();
 				}
 				DisposeGraphicObjects();
+				boldFont.Dispose();
+				smallFont.Dispose();
 			}
 			base.Dispose(disposing);
 		}
