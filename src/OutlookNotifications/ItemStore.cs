@@ -91,12 +91,12 @@ namespace OutlookNotifications
                 }
                 // Release the native resources.
                 if (IsRegistered)
-                    PimPropertyAccess.ItemPropertyReader.OutlookCommands.ld0WYCVMg();
+                    PimPropertyAccess.ItemPropertyReader.OutlookCommands.UnregisterNotifications();
                 
                 // Outside the disposing branch, so the native handle is released on both the
                 // Dispose and the finalizer path.
-                PimPropertyAccess.ItemPropertyReader.OutlookCommands.JeI57K8sE(ref NativeHandle);
-				PimPropertyAccess.ItemPropertyReader.OutlookCommands.eg();
+                PimPropertyAccess.ItemPropertyReader.OutlookCommands.ReleaseSession(ref NativeHandle);
+				PimPropertyAccess.ItemPropertyReader.OutlookCommands.ShutdownMessaging();
                 
             }
         }
@@ -154,7 +154,7 @@ namespace OutlookNotifications
 		/// <summary>
 		/// Raised when Pocket Outlook reports a change of an item.
 		/// </summary>
-		public event xOdI5EITGvn3haE2Yk.ItemChangedHandler ItemChanged
+		public event ItemChangedHandler ItemChanged
 		{
 			// Handlers are attached to the hidden notification window and are raised from its
 			// WndProc during message dispatch.
@@ -167,13 +167,13 @@ namespace OutlookNotifications
         /// matching id is flagged and the search stops; the SMS account is checked only when no
         /// email account matched.
         /// </summary>
-        private void _sessionAccounts_ItemDeleted(object sender, oaknH452oYsk2kDqWO.ItemNotificationArgs e)
+        private void _sessionAccounts_ItemDeleted(object sender, ItemNotificationArgs e)
         {
-            if (e.bwobpEtcL() == PimPropertyAccess.ItemPropertyReader.EventSource.db27hA4mX)
+            if (e.GetSource() == PimPropertyAccess.ItemPropertyReader.EventSource.Store)
             {
                 foreach (EmailAccount account in _emailAccounts)
                 {
-                    if (e.db27hA4mX() == account.GetItemId())
+                    if (e.GetItemId() == account.GetItemId())
                     {
                         // Sets the deleted flag appropriately.
                         account.SetOwnsHandle(false);
@@ -181,7 +181,7 @@ namespace OutlookNotifications
                     }
                 }
                 // The message may be from the SMS account
-                if (_smsAccount != null && _smsAccount.GetItemId() == e.db27hA4mX())
+                if (_smsAccount != null && _smsAccount.GetItemId() == e.GetItemId())
                     _smsAccount.SetOwnsHandle(false);
             }
         }
@@ -222,7 +222,7 @@ namespace OutlookNotifications
 		/// </summary>
         private class NotificationWindow : MessageWindow,IDisposable
         {
-            internal event xOdI5EITGvn3haE2Yk.ItemChangedHandler ChangeRaised;
+            internal event ItemChangedHandler ChangeRaised;
             private IntPtr _handle = IntPtr.Zero;
 			private bool _disposed = false;
             protected System.Collections.Queue _queue = null;
@@ -245,7 +245,7 @@ namespace OutlookNotifications
                 // message goes straight to the base handler.
                 if ((e.Msg == 32770) && ((int)e.WParam == 1))
                 {
-                    oaknH452oYsk2kDqWO.ItemNotificationArgs srvNotification;
+                    ItemNotificationArgs srvNotification;
 
                     NotificationData mesg = new NotificationData();
 
@@ -257,17 +257,17 @@ namespace OutlookNotifications
                         e.LParam,
                         typeof(NotificationData)));
 
-                    srvNotification = new oaknH452oYsk2kDqWO.ItemNotificationArgs();
-                    srvNotification.ho(new ItemId(mesg.EntryIdPointer, mesg.EntryIdSize));
-                    srvNotification.LF8L9IqtW(null);
+                    srvNotification = new ItemNotificationArgs();
+                    srvNotification.SetItemId(new ItemId(mesg.EntryIdPointer, mesg.EntryIdSize));
+                    srvNotification.SetData(null);
                     // Tagged with the same source value that the deleted-item handler filters on.
-                    srvNotification.plpraBsL5(PimPropertyAccess.ItemPropertyReader.EventSource.db27hA4mX);
+                    srvNotification.SetSource(PimPropertyAccess.ItemPropertyReader.EventSource.Store);
 
                     IntPtr lpData = new IntPtr(0);
                     lpData = e.LParam;
                     // Keep this after the notification has been built from mesg, so that every
                     // read from the LParam block comes before this call.
-                    PimPropertyAccess.ItemPropertyReader.OutlookCommands.vUaSAwQ5o(ref lpData);
+                    PimPropertyAccess.ItemPropertyReader.OutlookCommands.FreeNotification(ref lpData);
 
 					// With no subscribers the notification is built and dropped.
 					if (ChangeRaised != null)

@@ -41,7 +41,7 @@ namespace PimPropertyAccess
 
         internal enum EventSource
         {
-            db27hA4mX
+            Store
         }
 
         /// <summary>
@@ -143,15 +143,15 @@ namespace PimPropertyAccess
             [DllImport("pimstore.dll", EntryPoint = "OpenMessagingSession", SetLastError = true)]
             internal static extern int OpenSession(ref IntPtr session);
             [DllImport("pimstore.dll", EntryPoint = "ReleaseMessagingSession", SetLastError = true)]
-            internal static extern int JeI57K8sE(ref IntPtr session);
+            internal static extern int ReleaseSession(ref IntPtr session);
             [DllImport("pimstore.dll", EntryPoint = "ShutdownMessaging", SetLastError = true)]
-            internal static extern int eg();
+            internal static extern int ShutdownMessaging();
             [DllImport("pimstore.dll", EntryPoint = "RegisterNotifications", SetLastError = true)]
             internal static extern int RegisterNotifications(IntPtr window);
             [DllImport("pimstore.dll", EntryPoint = "UnregisterNotifications", SetLastError = true)]
-            internal static extern int ld0WYCVMg();
+            internal static extern int UnregisterNotifications();
             [DllImport("pimstore.dll", EntryPoint = "FreeNotification", SetLastError = true)]
-            internal static extern int vUaSAwQ5o(ref IntPtr notification);
+            internal static extern int FreeNotification(ref IntPtr notification);
             [DllImport("pimstore.dll", EntryPoint = "GetAccountCount", SetLastError = true)]
             internal static extern int GetAccountCount(IntPtr session, ref int count);
             [DllImport("pimstore.dll", EntryPoint = "OpenAccount", SetLastError = true)]

@@ -118,7 +118,7 @@ public class MailTests
     {
         ItemStore session = ItemPropertyReader.GetSession();
         ItemId changed = null;
-        xOdI5EITGvn3haE2Yk.ItemChangedHandler handler = (sender, e) => changed = e.db27hA4mX();
+        ItemChangedHandler handler = (sender, e) => changed = e.GetItemId();
         session.ItemChanged += handler;
         TestStore.Change(TestStore.Find("Welcome"));
         session.ItemChanged -= handler;

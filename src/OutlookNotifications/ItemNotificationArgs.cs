@@ -1,4 +1,4 @@
-namespace oaknH452oYsk2kDqWO
+namespace OutlookNotifications
 {
     using System;
     using Microsoft.WindowsMobile.PocketOutlook;
@@ -13,27 +13,27 @@ namespace oaknH452oYsk2kDqWO
         private object data;
         private EventSource source;
 
-        public ItemId db27hA4mX()
+        public ItemId GetItemId()
         {
             return itemId;
         }
 
-        public void ho(ItemId value)
+        public void SetItemId(ItemId value)
         {
             itemId = value;
         }
 
-        public void LF8L9IqtW(object value)
+        public void SetData(object value)
         {
             data = value;
         }
 
-        public EventSource bwobpEtcL()
+        public EventSource GetSource()
         {
             return source;
         }
 
-        public void plpraBsL5(EventSource value)
+        public void SetSource(EventSource value)
         {
             source = value;
         }
