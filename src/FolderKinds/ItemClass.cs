@@ -2,7 +2,7 @@ using Patterns = Microsoft.WindowsMobile.PocketOutlook.RecurrenceType;
 
 namespace FolderKinds {
 	/// <summary>
-	/// Same numbers as the Calendar, Contacts and Tasks members of FolderKinds2.FolderKind; keep
+	/// Same numbers as the Calendar, Contacts and Tasks members of FolderKind; keep
 	/// the two in step.
 	/// </summary>
 	internal enum ItemClass {

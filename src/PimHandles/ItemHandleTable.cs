@@ -27,7 +27,7 @@ namespace PimHandles
         {
             foreach (IntPtr handle in handles.Values)
             {
-                PimSessions.OutlookSession2.NativeMethods.ReleaseHandle(handle);
+                PimSessions.OutlookSession.NativeMethods.ReleaseHandle(handle);
             }
             handles.Clear();
         }

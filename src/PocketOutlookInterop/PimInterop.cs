@@ -16,7 +16,7 @@ namespace PocketOutlookInterop
 
 		private const double HalfMillisecondInDays = 5.787037037037037e-06;
 
-		private static PimSessions.OutlookSession2 session;
+		private static PimSessions.OutlookSession session;
 
 		private static int[] cumulativeDaysBeforeMonth = new int[]
 		{
@@ -86,11 +86,11 @@ namespace PocketOutlookInterop
 			internal static extern byte OpenItem(IntPtr handle, ref FolderKinds.ItemClass itemClass, ref IntPtr itemHandle);
 		}
 
-		internal static PimSessions.OutlookSession2 GetSession()
+		internal static PimSessions.OutlookSession GetSession()
 		{
 			if (session == null)
 			{
-				session = new PimSessions.OutlookSession2();
+				session = new PimSessions.OutlookSession();
 			}
 			return session;
 		}

@@ -45,7 +45,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         /// </summary>
         internal PimItem(ItemId itemId, FolderKinds.ItemClass itemClass) : 
                 this(GetFolder(itemClass)) {
-            PimSessions.OutlookSession2 session = PimInterop.GetSession();
+            PimSessions.OutlookSession session = PimInterop.GetSession();
             IntPtr handle = session.GetItemHandle(itemId);
             if ((handle == IntPtr.Zero)) {
                 if ((PimInterop.NativeMethods.OpenItem(new IntPtr(itemId.IdValue), ref itemClass, ref handle) == 0)) {

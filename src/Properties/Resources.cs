@@ -1,4 +1,4 @@
-namespace Properties2
+namespace Properties
 {
     using System.ComponentModel;
     using System.Diagnostics;
@@ -6,12 +6,12 @@ namespace Properties2
     using System.Globalization;
 
     [DebuggerNonUserCode]
-    internal class Resources2
+    internal class Resources
     {
         private static global::System.Resources.ResourceManager resourceMan;
         private static CultureInfo resourceCulture;
 
-        internal Resources2()
+        internal Resources()
         {
         }
 
@@ -22,7 +22,7 @@ namespace Properties2
             {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("85d1Jy4F0YP2bZwqEC.0PvxrtoOmNhL9ZNM3A", typeof(Resources2).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("85d1Jy4F0YP2bZwqEC.0PvxrtoOmNhL9ZNM3A", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

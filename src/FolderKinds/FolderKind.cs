@@ -1,4 +1,4 @@
-namespace FolderKinds2 {
+namespace FolderKinds {
 	/// <summary>
 	/// The first three values match ItemClass; the custom folders use 101 and 102, outside that
 	/// set.

@@ -5,7 +5,7 @@ namespace PimSessions
     using System.Diagnostics;
     using System.Runtime.InteropServices;
 
-    internal class OutlookSession2 : IDisposable
+    internal class OutlookSession : IDisposable
     {
         internal IntPtr Handle;
         private bool disposed;
@@ -17,7 +17,7 @@ namespace PimSessions
         /// <summary>
         /// Opens the Pocket Outlook session and its contact, calendar and task folders.
         /// </summary>
-        internal OutlookSession2()
+        internal OutlookSession()
         {
             global::PocketOutlookInterop.PimInterop.CheckHResult(NativeMethods.Open(ref Handle));
             handleTable = new global::PimHandles.ItemHandleTable();
@@ -44,7 +44,7 @@ namespace PimSessions
             return taskFolder;
         }
 
-        ~OutlookSession2()
+        ~OutlookSession()
         {
             Dispose(false);
         }
