@@ -33,8 +33,8 @@ namespace OutlookNotifications
             PimPropertyAccess.ItemPropertyReader.OutlookCommands.OpenSmsAccount(NativeHandle, ref smsAccount);
             if (smsAccount != IntPtr.Zero)
                 _smsAccount = new SmsAccount(smsAccount, GetAccountId(smsAccount), this);
-            _AppointmentFilter = new NotificationWindow();
-            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.RegisterNotifications(_AppointmentFilter.Hwnd));
+            _notificationWindow = new NotificationWindow();
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.RegisterNotifications(_notificationWindow.Hwnd));
             IsRegistered = true;
             ItemChanged += _sessionAccounts_ItemDeleted;
         }
@@ -86,7 +86,7 @@ namespace OutlookNotifications
                     // check, so both must be set before Dispose(true) runs.
                     if(_smsAccount !=null)
                         _smsAccount.Dispose();
-                    _AppointmentFilter.Dispose();
+                    _notificationWindow.Dispose();
                     _emailAccounts.Dispose();
                 }
                 // Release the native resources.
@@ -143,11 +143,7 @@ namespace OutlookNotifications
 		/// Reference to the SMS account on the device.
 		/// </summary>
 		private SmsAccount _smsAccount;
-		private NotificationWindow _AppointmentFilter;
-
-		private nint _handle1 = (nint)0;
-        private nint _handle2 = (nint)0;
-        private nint _handle3 = (nint)0;
+		private NotificationWindow _notificationWindow;
 
 		#region Appointment/Task event handling
         
@@ -158,8 +154,8 @@ namespace OutlookNotifications
 		{
 			// Handlers are attached to the hidden notification window and are raised from its
 			// WndProc during message dispatch.
-			add{ _AppointmentFilter.ChangeRaised += value;}
-			remove{_AppointmentFilter.ChangeRaised -= value;}
+			add{ _notificationWindow.ChangeRaised += value;}
+			remove{_notificationWindow.ChangeRaised -= value;}
 		}
 
         /// <summary>

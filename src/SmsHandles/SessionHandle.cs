@@ -55,12 +55,12 @@ namespace SmsHandles
         /// A true value only sticks while the account still owns the handle; otherwise the flag is
         /// forced to false.
         /// </summary>
-        internal void SetValid(bool e)
+        internal void SetValid(bool value)
         {
             if (!smsAccount.GetOwnsHandle())
                 isValid = false;
             else
-                isValid = e;
+                isValid = value;
         }
 
 		public string GetName()

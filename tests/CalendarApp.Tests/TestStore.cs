@@ -48,7 +48,7 @@ internal static class TestStore
     /// </summary>
     internal static void Change(ItemId id)
     {
-        Assert(ReportChange(id.Handle, id.Tag));
+        Assert(ReportChange(id.Handle, id.Size));
     }
 
     private static void Assert(int result)

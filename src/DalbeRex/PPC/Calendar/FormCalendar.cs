@@ -310,21 +310,21 @@ namespace DalbeRex.PPC.Calendar
 		}
 
 
-		private void OnBackPaint(Image e)
+		private void OnBackPaint(Image image)
 		{
-			Graphics g = Graphics.FromImage(e);
+			Graphics g = Graphics.FromImage(image);
 			DateTimeFormatInfo format = CultureInfo.CurrentCulture.DateTimeFormat;
-			int dayWidth = e.Width / 7;
+			int dayWidth = image.Width / 7;
 
-			g.FillRectangle(brushBack, 0, 0, e.Width, e.Height);
+			g.FillRectangle(brushBack, 0, 0, image.Width, image.Height);
 
 			// Titel mit den Pfeilen
-			g.FillRectangle(brushTitle, 0, 0, e.Width, TitleHeight);
+			g.FillRectangle(brushTitle, 0, 0, image.Width, TitleHeight);
 			string title = month.ToString("MMMM yyyy", format);
 			SizeF size = g.MeasureString(title, boldFont);
-			g.DrawString(title, boldFont, brushBack, (e.Width - size.Width) / 2, (TitleHeight - size.Height) / 2);
+			g.DrawString(title, boldFont, brushBack, (image.Width - size.Width) / 2, (TitleHeight - size.Height) / 2);
 			g.DrawString("<", boldFont, brushBack, 6, (TitleHeight - size.Height) / 2);
-			g.DrawString(">", boldFont, brushBack, e.Width - 6 - g.MeasureString(">", boldFont).Width, (TitleHeight - size.Height) / 2);
+			g.DrawString(">", boldFont, brushBack, image.Width - 6 - g.MeasureString(">", boldFont).Width, (TitleHeight - size.Height) / 2);
 
 			// Wochentage
 			for (int i = 0; i < 7; i++)
@@ -372,7 +372,7 @@ namespace DalbeRex.PPC.Calendar
 			foreach (Appointment appointment in GetAppointments(selectedDay))
 			{
 				string line = appointment.Start.ToString("t", format) + " - " + appointment.End.ToString("t", format) + "  " + appointment.Subject;
-				g.DrawString(line, smallFont, brushFore, new RectangleF(2, y, e.Width - 4, LineHeight));
+				g.DrawString(line, smallFont, brushFore, new RectangleF(2, y, image.Width - 4, LineHeight));
 				y += LineHeight;
 			}
 

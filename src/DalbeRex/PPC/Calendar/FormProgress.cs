@@ -255,15 +255,15 @@ namespace DalbeRex.PPC.Calendar
 		}
 
 
-		private void OnBackPaint(Image e)
+		private void OnBackPaint(Image image)
 		{
-			Graphics g = Graphics.FromImage(e);
+			Graphics g = Graphics.FromImage(image);
 
 			SizeF size = g.MeasureString(headline, boldFont);
 			// Default info area sits just below the headline's measured height, inset 5 pixels
 			// left and right.
-			RectangleF rect = new RectangleF(5, 8 + (int)size.Height, e.Width - 10, e.Height - 20);
-			RectangleF progressRect = new RectangleF(5, e.Height - 15, e.Width - 10, 7);
+			RectangleF rect = new RectangleF(5, 8 + (int)size.Height, image.Width - 10, image.Height - 20);
+			RectangleF progressRect = new RectangleF(5, image.Height - 15, image.Width - 10, 7);
 
 			if (customBackground != null)
 			{
@@ -273,7 +273,7 @@ namespace DalbeRex.PPC.Calendar
 				// anywhere in the image is not drawn and the panel behind it shows through.
 				attribs.SetColorKey(((Bitmap)customBackground).GetPixel(0, 0), ((Bitmap)customBackground).GetPixel(0, 0));
 
-				g.DrawImage(customBackground, new Rectangle(0, 0, e.Width, e.Height),
+				g.DrawImage(customBackground, new Rectangle(0, 0, image.Width, image.Height),
 								0, 0, customBackground.Width, customBackground.Height, GraphicsUnit.Pixel, attribs);
 				attribs.Dispose();
 				// With a custom image the caller's rectangles replace the computed defaults, and
@@ -283,11 +283,11 @@ namespace DalbeRex.PPC.Calendar
 			}
 			else
 			{
-				g.FillRectangle(brush, 0, 0, e.Width, e.Height);
+				g.FillRectangle(brush, 0, 0, image.Width, image.Height);
 
 				// Text schreiben
 				g.DrawString(headline, boldFont, brushHeadline,
-						new RectangleF((e.Width - (int)size.Width) / 2, 3, e.Width - 6, (int)size.Height));
+						new RectangleF((image.Width - (int)size.Width) / 2, 3, image.Width - 6, (int)size.Height));
 			}
 
 

@@ -16,8 +16,8 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         static EmailAccountCollection() {
         }
 
-        internal void AddAccount(EmailAccount e) {
-            Accounts.Add(e);
+        internal void AddAccount(EmailAccount account) {
+            Accounts.Add(account);
         }
 
         ~EmailAccountCollection() {

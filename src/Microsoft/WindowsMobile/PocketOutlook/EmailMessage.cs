@@ -40,10 +40,10 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
             bccRecipients = new RecipientCollection(this, PimPropertyAccess.ItemPropertyReader.RecipientKind.Bcc);
             subject = PimPropertyAccess.ItemPropertyReader.GetStringProperty(ItemPointer, ((uint)(3604511)));
             IntPtr ptr = new IntPtr(0);
-            uint j = 0;
+            uint length = 0;
             // The body buffer comes from native code and must be freed here once it has been
             // copied into a string.
-            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetBody(ItemPointer, ref j, ref ptr));
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetBody(ItemPointer, ref length, ref ptr));
             bodyText = Marshal.PtrToStringUni(ptr);
             PimPropertyAccess.ItemPropertyReader.OutlookCommands.FreeBuffer(ref ptr);
             uint flags = 0;
@@ -157,7 +157,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
                 PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, ((uint)(3014659)), ((uint)(sensitivity)));
                 // Recipients are written after the other properties and before the move to another
                 // store, so the moved item carries them.
-                this.EnsureLoaded();
+                this.SaveRecipients();
                 // The draft is moved only when the chosen account's store differs from the one it
                 // was created in.
                 if ((((IntPtr)(mailStore.handle)) != account.GetMailStore().handle)) {
@@ -208,7 +208,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         /// <summary>
         /// Rebuilds all three recipient lists and writes them in a single native call.
         /// </summary>
-        internal void EnsureLoaded() {
+        internal void SaveRecipients() {
             string toStr = "";
             string toName = "";
             string ccStr = "";

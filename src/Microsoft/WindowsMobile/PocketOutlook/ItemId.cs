@@ -8,7 +8,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         internal ItemId.IdKind Kind;
         internal int IdValue;
         internal IntPtr Handle;
-        internal uint Tag;
+        internal uint Size;
         internal ItemId() {
         }
 
@@ -26,7 +26,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         /// </summary>
         internal ItemId(IntPtr entryId, uint size) {
             Handle = entryId;
-            Tag = size;
+            Size = size;
             Kind = ItemId.IdKind.Composite;
         }
 
@@ -56,9 +56,9 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
                     return (x.IdValue == y.IdValue);
                 }
                 if ((x.Kind == ItemId.IdKind.Composite)) {
-                    uint res = 0;
-                    PimPropertyAccess.ItemPropertyReader.OutlookCommands.CompareEntryIds(PimPropertyAccess.ItemPropertyReader.GetSession().NativeHandle, x.Tag, x.Handle, y.Tag, y.Handle, 0, ref res);
-                    return (res == 1);
+                    uint result = 0;
+                    PimPropertyAccess.ItemPropertyReader.OutlookCommands.CompareEntryIds(PimPropertyAccess.ItemPropertyReader.GetSession().NativeHandle, x.Size, x.Handle, y.Size, y.Handle, 0, ref result);
+                    return (result == 1);
                 }
             }
             return false;
@@ -117,14 +117,14 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
             ItemId copy = new ItemId();
             copy.IdValue = IdValue;
             copy.Kind = Kind;
-            PimPropertyAccess.ItemPropertyReader.OutlookCommands.CopyEntryId(Handle, Tag, ref copy.Handle);
-            copy.Tag = Tag;
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.CopyEntryId(Handle, Size, ref copy.Handle);
+            copy.Size = Size;
             return copy;
         }
 
         private sealed class NativeMethods {
             [DllImport("pimstore.dll", EntryPoint="#53", SetLastError=true)]
-            public static extern int GetItemOid(IntPtr p0, ref int p1);
+            public static extern int GetItemOid(IntPtr item, ref int oid);
             public NativeMethods() {
             }
 

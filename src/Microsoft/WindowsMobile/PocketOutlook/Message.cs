@@ -28,12 +28,12 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         /// Creates the native message in the given store and records its entry id; each open is
         /// paired with the OnItemReleased in ReleaseHandle.
         /// </summary>
-        internal void BindItemId(IntPtr e) {
-            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.CreateMessage(e, ((uint)(16777216)), ref ItemPointer));
+        internal void BindItemId(IntPtr store) {
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.CreateMessage(store, ((uint)(16777216)), ref ItemPointer));
             IntPtr ptr = new IntPtr(0);
-            uint num2 = 0;
-            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetEntryId(ItemPointer, ref ptr, ref num2));
-            itemId = new ItemId(ptr, num2);
+            uint size = 0;
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetEntryId(ItemPointer, ref ptr, ref size));
+            itemId = new ItemId(ptr, size);
             PimPropertyAccess.ItemPropertyReader.OnItemOpened();
         }
 
@@ -41,8 +41,8 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         /// Requires a non-null item id; it reopens the item into ItemPointer.
         /// </summary>
         internal void LoadItemId() {
-            uint res = 0;
-            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.OpenEntry(PimPropertyAccess.ItemPropertyReader.GetSession().NativeHandle, itemId.Handle, itemId.Tag, ref res, ref ItemPointer));
+            uint objectType = 0;
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.OpenEntry(PimPropertyAccess.ItemPropertyReader.GetSession().NativeHandle, itemId.Handle, itemId.Size, ref objectType, ref ItemPointer));
             PimPropertyAccess.ItemPropertyReader.OnItemOpened();
         }
 
@@ -50,9 +50,9 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
             string to = PimPropertyAccess.ItemPropertyReader.GetStringProperty(this.ItemPointer, ((uint)(203358239)));
             string name = PimPropertyAccess.ItemPropertyReader.GetStringProperty(this.ItemPointer, ((uint)(203030559)));
             sender = new Recipient(name, to);
-            uint num = 0;
-            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, ((uint)(235339779)), ref num);
-            read = ((num & 1) 
+            uint flags = 0;
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, ((uint)(235339779)), ref flags);
+            read = ((flags & 1) 
                         != 0);
             received = PimPropertyAccess.ItemPropertyReader.GetTimeProperty(ItemPointer, PimPropertyAccess.ItemPropertyReader.TimeProperty.Received);
             lastModified = PimPropertyAccess.ItemPropertyReader.GetTimeProperty(ItemPointer, PimPropertyAccess.ItemPropertyReader.TimeProperty.LastModified);
