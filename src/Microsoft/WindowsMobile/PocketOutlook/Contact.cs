@@ -1003,7 +1003,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(8519711, value);
+				SetAttribute((int)ContactProperty.FirstName, value);
 				firstName = value;
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("RgBpAHIAcwB0AE4AYQBtAGUAQwBoAGEAbgBnAGUAZAA=")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("RgBpAHIAcwB0AE4AYQBtAGUAQwBoAGEAbgBnAGUAZAA=")])(this, EventArgs.Empty);
@@ -1026,7 +1026,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(8585247, value);
+				SetAttribute((int)ContactProperty.MiddleName, value);
 				middleName = value;
 				if (GetEvents()["MiddleNameChanged"] != null)
 					((EventHandler)GetEvents()["MiddleNameChanged"])(this, EventArgs.Empty);
@@ -1049,7 +1049,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(8650783, value);
+				SetAttribute((int)ContactProperty.LastName, value);
 				lastName = value;
 				if (GetEvents()["LastNameChanged"] != null)
 					((EventHandler)GetEvents()["LastNameChanged"])(this, EventArgs.Empty);
@@ -1066,11 +1066,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(8716319);
+				return GetStringAttribute((int)ContactProperty.Suffix);
 			}
 			set
 			{
-				SetAttribute(8716319, value);
+				SetAttribute((int)ContactProperty.Suffix, value);
 				if (GetEvents()["SuffixChanged"] != null)
 					((EventHandler)GetEvents()["SuffixChanged"])(this, EventArgs.Empty);
 			}
@@ -1086,11 +1086,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(8454175);
+				return GetStringAttribute((int)ContactProperty.Title);
 			}
 			set
 			{
-				SetAttribute(8454175, value);
+				SetAttribute((int)ContactProperty.Title, value);
 				if (GetEvents()["TitleChanged"] != null)
 					((EventHandler)GetEvents()["TitleChanged"])(this, EventArgs.Empty);
 			}
@@ -1106,11 +1106,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(8847391);
+				return GetStringAttribute((int)ContactProperty.YomiFirstName);
 			}
 			set
 			{
-				SetAttribute(8847391, value);
+				SetAttribute((int)ContactProperty.YomiFirstName, value);
 				if (GetEvents()["YomiFirstNameChanged"] != null)
 					((EventHandler)GetEvents()["YomiFirstNameChanged"])(this, EventArgs.Empty);
 			}
@@ -1126,11 +1126,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(8912927);
+				return GetStringAttribute((int)ContactProperty.YomiLastName);
 			}
 			set
 			{
-				SetAttribute(8912927, value);
+				SetAttribute((int)ContactProperty.YomiLastName, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("WQBvAG0AaQBMAGEAcwB0AE4AYQBtAGUAQwBoAGEAbgBnAGUAZAA=")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("WQBvAG0AaQBMAGEAcwB0AE4AYQBtAGUAQwBoAGEAbgBnAGUAZAA=")])(this, EventArgs.Empty);
 			}
@@ -1146,11 +1146,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(8388639);
+				return GetStringAttribute((int)ContactProperty.FileAs);
 			}
 			set
 			{
-				SetAttribute(8388639, value);
+				SetAttribute((int)ContactProperty.FileAs, value);
 				if (GetEvents()[Resources.GetString(Resources.FileAsChangedEvent)] != null)
 					((EventHandler)GetEvents()[Resources.GetString(Resources.FileAsChangedEvent)])(this, EventArgs.Empty);
 			}
@@ -1166,11 +1166,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(8781855);
+				return GetStringAttribute((int)ContactProperty.Nickname);
 			}
 			set
 			{
-				SetAttribute(8781855, value);
+				SetAttribute((int)ContactProperty.Nickname, value);
 				if (GetEvents()["NicknameChanged"] != null)
 					((EventHandler)GetEvents()["NicknameChanged"])(this, EventArgs.Empty);
 			}
@@ -1192,7 +1192,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(9175071, value);
+				SetAttribute((int)ContactProperty.JobTitle, value);
 				jobTitle = value;
 				if (GetEvents()["JobTitleChanged"] != null)
 					((EventHandler)GetEvents()["JobTitleChanged"])(this, EventArgs.Empty);
@@ -1215,7 +1215,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(9043999, value);
+				SetAttribute((int)ContactProperty.CompanyName, value);
 				companyName = value;
 				if (GetEvents()["CompanyNameChanged"] != null)
 					((EventHandler)GetEvents()["CompanyNameChanged"])(this, EventArgs.Empty);
@@ -1231,11 +1231,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(8978463);
+				return GetStringAttribute((int)ContactProperty.YomiCompanyName);
 			}
 			set
 			{
-				SetAttribute(8978463, value);
+				SetAttribute((int)ContactProperty.YomiCompanyName, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("WQBvAG0AaQBDAG8AbQBwAGEAbgB5AE4AYQBtAGUAQwBoAGEAbgBnAGUAZAA=")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("WQBvAG0AaQBDAG8AbQBwAGEAbgB5AE4AYQBtAGUAQwBoAGEAbgBnAGUAZAA=")])(this, EventArgs.Empty);
 			}
@@ -1250,11 +1250,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(9109535);
+				return GetStringAttribute((int)ContactProperty.Department);
 			}
 			set
 			{
-				SetAttribute(9109535, value);
+				SetAttribute((int)ContactProperty.Department, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("RABlAHAAYQByAHQAbQBlAG4AdABDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("RABlAHAAYQByAHQAbQBlAG4AdABDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
 			}
@@ -1270,11 +1270,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(11075615);
+				return GetStringAttribute((int)ContactProperty.CustomerId);
 			}
 			set
 			{
-				SetAttribute(11075615, value);
+				SetAttribute((int)ContactProperty.CustomerId, value);
 				if (GetEvents()["CustomerIdChanged"] != null)
 					((EventHandler)GetEvents()["CustomerIdChanged"])(this, EventArgs.Empty);
 			}
@@ -1290,11 +1290,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(11141151);
+				return GetStringAttribute((int)ContactProperty.GovernmentId);
 			}
 			set
 			{
-				SetAttribute(11141151, value);
+				SetAttribute((int)ContactProperty.GovernmentId, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("RwBvAHYAZQByAG4AbQBlAG4AdABJAGQAQwBoAGEAbgBnAGUAZAA=")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("RwBvAHYAZQByAG4AbQBlAG4AdABJAGQAQwBoAGEAbgBnAGUAZAA=")])(this, EventArgs.Empty);
 			}
@@ -1310,11 +1310,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(9240607);
+				return GetStringAttribute((int)ContactProperty.Manager);
 			}
 			set
 			{
-				SetAttribute(9240607, value);
+				SetAttribute((int)ContactProperty.Manager, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("TQBhAG4AYQBnAGUAcgBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("TQBhAG4AYQBnAGUAcgBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
 			}
@@ -1330,11 +1330,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(11206687);
+				return GetStringAttribute((int)ContactProperty.AccountName);
 			}
 			set
 			{
-				SetAttribute(11206687, value);
+				SetAttribute((int)ContactProperty.AccountName, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("QQBjAGMAbwB1AG4AdABOAGEAbQBlAEMAaABhAG4AZwBlAGQA")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("QQBjAGMAbwB1AG4AdABOAGEAbQBlAEMAaABhAG4AZwBlAGQA")])(this, EventArgs.Empty);
 			}
@@ -1350,11 +1350,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(9633823);
+				return GetStringAttribute((int)ContactProperty.IM1Address);
 			}
 			set
 			{
-				SetAttribute(9633823, value);
+				SetAttribute((int)ContactProperty.IM1Address, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("SQBNADEAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("SQBNADEAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
 			}
@@ -1370,11 +1370,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(9699359);
+				return GetStringAttribute((int)ContactProperty.IM2Address);
 			}
 			set
 			{
-				SetAttribute(9699359, value);
+				SetAttribute((int)ContactProperty.IM2Address, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("SQBNADIAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("SQBNADIAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
 			}
@@ -1390,11 +1390,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(9764895);
+				return GetStringAttribute((int)ContactProperty.IM3Address);
 			}
 			set
 			{
-				SetAttribute(9764895, value);
+				SetAttribute((int)ContactProperty.IM3Address, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("SQBNADMAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("SQBNADMAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
 			}
@@ -1410,11 +1410,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(9306143);
+				return GetStringAttribute((int)ContactProperty.OfficeLocation);
 			}
 			set
 			{
-				SetAttribute(9306143, value);
+				SetAttribute((int)ContactProperty.OfficeLocation, value);
 				if (GetEvents()["OfficeLocationChanged"] != null)
 					((EventHandler)GetEvents()["OfficeLocationChanged"])(this, EventArgs.Empty);
 			}
@@ -1430,11 +1430,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(10813471);
+				return GetStringAttribute((int)ContactProperty.Spouse);
 			}
 			set
 			{
-				SetAttribute(10813471, value);
+				SetAttribute((int)ContactProperty.Spouse, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("UwBwAG8AdQBzAGUAQwBoAGEAbgBnAGUAZAA=")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("UwBwAG8AdQBzAGUAQwBoAGEAbgBnAGUAZAA=")])(this, EventArgs.Empty);
 			}
@@ -1450,11 +1450,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(10879007);
+				return GetStringAttribute((int)ContactProperty.Children);
 			}
 			set
 			{
-				SetAttribute(10879007, value);
+				SetAttribute((int)ContactProperty.Children, value);
 				if (GetEvents()["ChildrenChanged"] != null)
 					((EventHandler)GetEvents()["ChildrenChanged"])(this, EventArgs.Empty);
 			}
@@ -1476,7 +1476,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(9895967, value);
+				SetAttribute((int)ContactProperty.BusinessTelephoneNumber, value);
 				businessTelephoneNumber = value;
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("QgB1AHMAaQBuAGUAcwBzAFQAZQBsAGUAcABoAG8AbgBlAE4AdQBtAGIAZQByAEMAaABhAG4AZwBlAGQA")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("QgB1AHMAaQBuAGUAcwBzAFQAZQBsAGUAcABoAG8AbgBlAE4AdQBtAGIAZQByAEMAaABhAG4AZwBlAGQA")])(this, EventArgs.Empty);
@@ -1493,11 +1493,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(9961503);
+				return GetStringAttribute((int)ContactProperty.Business2TelephoneNumber);
 			}
 			set
 			{
-				SetAttribute(9961503, value);
+				SetAttribute((int)ContactProperty.Business2TelephoneNumber, value);
 				if (GetEvents()["Business2TelephoneNumberChanged"] != null)
 					((EventHandler)GetEvents()["Business2TelephoneNumberChanged"])(this, EventArgs.Empty);
 			}
@@ -1519,7 +1519,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(10158111, value);
+				SetAttribute((int)ContactProperty.BusinessFaxNumber, value);
 				businessFaxNumber = value;
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("QgB1AHMAaQBuAGUAcwBzAEYAYQB4AE4AdQBtAGIAZQByAEMAaABhAG4AZwBlAGQA")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("QgB1AHMAaQBuAGUAcwBzAEYAYQB4AE4AdQBtAGIAZQByAEMAaABhAG4AZwBlAGQA")])(this, EventArgs.Empty);
@@ -1536,11 +1536,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(10354719);
+				return GetStringAttribute((int)ContactProperty.CarTelephoneNumber);
 			}
 			set
 			{
-				SetAttribute(10354719, value);
+				SetAttribute((int)ContactProperty.CarTelephoneNumber, value);
 				if (GetEvents()["CarTelephoneNumberChanged"] != null)
 					((EventHandler)GetEvents()["CarTelephoneNumberChanged"])(this, EventArgs.Empty);
 			}
@@ -1556,11 +1556,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(10485791);
+				return GetStringAttribute((int)ContactProperty.CompanyTelephoneNumber);
 			}
 			set
 			{
-				SetAttribute(10485791, value);
+				SetAttribute((int)ContactProperty.CompanyTelephoneNumber, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("QwBvAG0AcABhAG4AeQBUAGUAbABlAHAAaABvAG4AZQBOAHUAbQBiAGUAcgBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("QwBvAG0AcABhAG4AeQBUAGUAbABlAHAAaABvAG4AZQBOAHUAbQBiAGUAcgBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
 			}
@@ -1582,7 +1582,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(10027039, value);
+				SetAttribute((int)ContactProperty.HomeTelephoneNumber, value);
 				homeTelephoneNumber = value;
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBUAGUAbABlAHAAaABvAG4AZQBOAHUAbQBiAGUAcgBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBUAGUAbABlAHAAaABvAG4AZQBOAHUAbQBiAGUAcgBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
@@ -1599,11 +1599,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(10092575);
+				return GetStringAttribute((int)ContactProperty.Home2TelephoneNumber);
 			}
 			set
 			{
-				SetAttribute(10092575, value);
+				SetAttribute((int)ContactProperty.Home2TelephoneNumber, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQAyAFQAZQBsAGUAcABoAG8AbgBlAE4AdQBtAGIAZQByAEMAaABhAG4AZwBlAGQA")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQAyAFQAZQBsAGUAcABoAG8AbgBlAE4AdQBtAGIAZQByAEMAaABhAG4AZwBlAGQA")])(this, EventArgs.Empty);
 			}
@@ -1619,11 +1619,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(10223647);
+				return GetStringAttribute((int)ContactProperty.HomeFaxNumber);
 			}
 			set
 			{
-				SetAttribute(10223647, value);
+				SetAttribute((int)ContactProperty.HomeFaxNumber, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBGAGEAeABOAHUAbQBiAGUAcgBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBGAGEAeABOAHUAbQBiAGUAcgBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
 			}
@@ -1639,11 +1639,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(10289183);
+				return GetStringAttribute((int)ContactProperty.PagerNumber);
 			}
 			set
 			{
-				SetAttribute(10289183, value);
+				SetAttribute((int)ContactProperty.PagerNumber, value);
 				if (GetEvents()["PagerNumberChanged"] != null)
 					((EventHandler)GetEvents()["PagerNumberChanged"])(this, EventArgs.Empty);
 			}
@@ -1659,11 +1659,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(10551327);
+				return GetStringAttribute((int)ContactProperty.AssistantTelephoneNumber);
 			}
 			set
 			{
-				SetAttribute(10551327, value);
+				SetAttribute((int)ContactProperty.AssistantTelephoneNumber, value);
 				if (GetEvents()["AssistantTelephoneNumberChanged"] != null)
 					((EventHandler)GetEvents()["AssistantTelephoneNumberChanged"])(this, EventArgs.Empty);
 			}
@@ -1679,11 +1679,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(10420255);
+				return GetStringAttribute((int)ContactProperty.RadioTelephoneNumber);
 			}
 			set
 			{
-				SetAttribute(10420255, value);
+				SetAttribute((int)ContactProperty.RadioTelephoneNumber, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("UgBhAGQAaQBvAFQAZQBsAGUAcABoAG8AbgBlAE4AdQBtAGIAZQByAEMAaABhAG4AZwBlAGQA")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("UgBhAGQAaQBvAFQAZQBsAGUAcABoAG8AbgBlAE4AdQBtAGIAZQByAEMAaABhAG4AZwBlAGQA")])(this, EventArgs.Empty);
 			}
@@ -1699,11 +1699,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(9371679);
+				return GetStringAttribute((int)ContactProperty.AssistantName);
 			}
 			set
 			{
-				SetAttribute(9371679, value);
+				SetAttribute((int)ContactProperty.AssistantName, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("QQBzAHMAaQBzAHQAYQBuAHQATgBhAG0AZQBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("QQBzAHMAaQBzAHQAYQBuAHQATgBhAG0AZQBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
 			}
@@ -1719,11 +1719,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(270467103);
+				return GetStringAttribute((int)ContactProperty.Body);
 			}
 			set
 			{
-				SetAttribute(270467103, value);
+				SetAttribute((int)ContactProperty.Body, value);
 				if (GetEvents()["BodyChanged"] != null)
 					((EventHandler)GetEvents()["BodyChanged"])(this, EventArgs.Empty);
 			}
@@ -1739,11 +1739,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(270336031);
+				return GetStringAttribute((int)ContactProperty.Categories);
 			}
 			set
 			{
-				SetAttribute(270336031, value);
+				SetAttribute((int)ContactProperty.Categories, value);
 				if (GetEvents()["CategoriesChanged"] != null)
 					((EventHandler)GetEvents()["CategoriesChanged"])(this, EventArgs.Empty);
 			}
@@ -1765,7 +1765,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(9437215, value);
+				SetAttribute((int)ContactProperty.Email1Address, value);
 				email1Address = value;
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("RQBtAGEAaQBsADEAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("RQBtAGEAaQBsADEAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
@@ -1782,11 +1782,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(9502751);
+				return GetStringAttribute((int)ContactProperty.Email2Address);
 			}
 			set
 			{
-				SetAttribute(9502751, value);
+				SetAttribute((int)ContactProperty.Email2Address, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("RQBtAGEAaQBsADIAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("RQBtAGEAaQBsADIAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
 			}
@@ -1802,11 +1802,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(9568287);
+				return GetStringAttribute((int)ContactProperty.Email3Address);
 			}
 			set
 			{
-				SetAttribute(9568287, value);
+				SetAttribute((int)ContactProperty.Email3Address, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("RQBtAGEAaQBsADMAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("RQBtAGEAaQBsADMAQQBkAGQAcgBlAHMAcwBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
 			}
@@ -1822,11 +1822,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(11010079);
+				return GetStringAttribute((int)ContactProperty.RingTone);
 			}
 			set
 			{
-				SetAttribute(11010079, value);
+				SetAttribute((int)ContactProperty.RingTone, value);
 				if (GetEvents()["RingToneChanged"] != null)
 					((EventHandler)GetEvents()["RingToneChanged"])(this, EventArgs.Empty);
 			}
@@ -1842,11 +1842,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(13697055);
+				return GetStringAttribute((int)ContactProperty.HomeAddressStreet);
 			}
 			set
 			{
-				SetAttribute(13697055, value);
+				SetAttribute((int)ContactProperty.HomeAddressStreet, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBBAGQAZAByAGUAcwBzAFMAdAByAGUAZQB0AEMAaABhAG4AZwBlAGQA")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBBAGQAZAByAGUAcwBzAFMAdAByAGUAZQB0AEMAaABhAG4AZwBlAGQA")])(this, EventArgs.Empty);
 			}
@@ -1862,11 +1862,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(13762591);
+				return GetStringAttribute((int)ContactProperty.HomeAddressCity);
 			}
 			set
 			{
-				SetAttribute(13762591, value);
+				SetAttribute((int)ContactProperty.HomeAddressCity, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBBAGQAZAByAGUAcwBzAEMAaQB0AHkAQwBoAGEAbgBnAGUAZAA=")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBBAGQAZAByAGUAcwBzAEMAaQB0AHkAQwBoAGEAbgBnAGUAZAA=")])(this, EventArgs.Empty);
 			}
@@ -1882,11 +1882,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(13828127);
+				return GetStringAttribute((int)ContactProperty.HomeAddressState);
 			}
 			set
 			{
-				SetAttribute(13828127, value);
+				SetAttribute((int)ContactProperty.HomeAddressState, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBBAGQAZAByAGUAcwBzAFMAdABhAHQAZQBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBBAGQAZAByAGUAcwBzAFMAdABhAHQAZQBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
 			}
@@ -1902,11 +1902,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(13893663);
+				return GetStringAttribute((int)ContactProperty.HomeAddressPostalCode);
 			}
 			set
 			{
-				SetAttribute(13893663, value);
+				SetAttribute((int)ContactProperty.HomeAddressPostalCode, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBBAGQAZAByAGUAcwBzAFAAbwBzAHQAYQBsAEMAbwBkAGUAQwBoAGEAbgBnAGUAZAA=")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBBAGQAZAByAGUAcwBzAFAAbwBzAHQAYQBsAEMAbwBkAGUAQwBoAGEAbgBnAGUAZAA=")])(this, EventArgs.Empty);
 			}
@@ -1922,11 +1922,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(13959199);
+				return GetStringAttribute((int)ContactProperty.HomeAddressCountry);
 			}
 			set
 			{
-				SetAttribute(13959199, value);
+				SetAttribute((int)ContactProperty.HomeAddressCountry, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBBAGQAZAByAGUAcwBzAEMAbwB1AG4AdAByAHkAQwBoAGEAbgBnAGUAZAA=")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("SABvAG0AZQBBAGQAZAByAGUAcwBzAEMAbwB1AG4AdAByAHkAQwBoAGEAbgBnAGUAZAA=")])(this, EventArgs.Empty);
 			}
@@ -1948,7 +1948,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(12648479, value);
+				SetAttribute((int)ContactProperty.BusinessAddressStreet, value);
 				businessAddressStreet = value;
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("QgB1AHMAaQBuAGUAcwBzAEEAZABkAHIAZQBzAHMAUwB0AHIAZQBlAHQAQwBoAGEAbgBnAGUAZAA=")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("QgB1AHMAaQBuAGUAcwBzAEEAZABkAHIAZQBzAHMAUwB0AHIAZQBlAHQAQwBoAGEAbgBnAGUAZAA=")])(this, EventArgs.Empty);
@@ -1971,7 +1971,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(12714015, value);
+				SetAttribute((int)ContactProperty.BusinessAddressCity, value);
 				businessAddressCity = value;
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("QgB1AHMAaQBuAGUAcwBzAEEAZABkAHIAZQBzAHMAQwBpAHQAeQBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("QgB1AHMAaQBuAGUAcwBzAEEAZABkAHIAZQBzAHMAQwBpAHQAeQBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
@@ -1994,7 +1994,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(12779551, value);
+				SetAttribute((int)ContactProperty.BusinessAddressState, value);
 				businessAddressState = value;
 				if (GetEvents()["BusinessAddressStateChanged"] != null)
 					((EventHandler)GetEvents()["BusinessAddressStateChanged"])(this, EventArgs.Empty);
@@ -2017,7 +2017,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(12845087, value);
+				SetAttribute((int)ContactProperty.BusinessAddressPostalCode, value);
 				businessAddressPostalCode = value;
 				if (GetEvents()["BusinessAddressPostalCodeChanged"] != null)
 					((EventHandler)GetEvents()["BusinessAddressPostalCodeChanged"])(this, EventArgs.Empty);
@@ -2040,7 +2040,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(12910623, value);
+				SetAttribute((int)ContactProperty.BusinessAddressCountry, value);
 				businessAddressCountry = value;
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("QgB1AHMAaQBuAGUAcwBzAEEAZABkAHIAZQBzAHMAQwBvAHUAbgB0AHIAeQBDAGgAYQBuAGcAZQBkAA==")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("QgB1AHMAaQBuAGUAcwBzAEEAZABkAHIAZQBzAHMAQwBvAHUAbgB0AHIAeQBDAGgAYQBuAGcAZQBkAA==")])(this, EventArgs.Empty);
@@ -2057,11 +2057,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(14745631);
+				return GetStringAttribute((int)ContactProperty.OtherAddressStreet);
 			}
 			set
 			{
-				SetAttribute(14745631, value);
+				SetAttribute((int)ContactProperty.OtherAddressStreet, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("TwB0AGgAZQByAEEAZABkAHIAZQBzAHMAUwB0AHIAZQBlAHQAQwBoAGEAbgBnAGUAZAA=")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("TwB0AGgAZQByAEEAZABkAHIAZQBzAHMAUwB0AHIAZQBlAHQAQwBoAGEAbgBnAGUAZAA=")])(this, EventArgs.Empty);
 			}
@@ -2077,11 +2077,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(14811167);
+				return GetStringAttribute((int)ContactProperty.OtherAddressCity);
 			}
 			set
 			{
-				SetAttribute(14811167, value);
+				SetAttribute((int)ContactProperty.OtherAddressCity, value);
 				if (GetEvents()["OtherAddressCityChanged"] != null)
 					((EventHandler)GetEvents()["OtherAddressCityChanged"])(this, EventArgs.Empty);
 			}
@@ -2097,11 +2097,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(14876703);
+				return GetStringAttribute((int)ContactProperty.OtherAddressState);
 			}
 			set
 			{
-				SetAttribute(14876703, value);
+				SetAttribute((int)ContactProperty.OtherAddressState, value);
 				if (GetEvents()["OtherAddressStateChanged"] != null)
 					((EventHandler)GetEvents()["OtherAddressStateChanged"])(this, EventArgs.Empty);
 			}
@@ -2117,11 +2117,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(14942239);
+				return GetStringAttribute((int)ContactProperty.OtherAddressPostalCode);
 			}
 			set
 			{
-				SetAttribute(14942239, value);
+				SetAttribute((int)ContactProperty.OtherAddressPostalCode, value);
 				if (GetEvents()["OtherAddressPostalCodeChanged"] != null)
 					((EventHandler)GetEvents()["OtherAddressPostalCodeChanged"])(this, EventArgs.Empty);
 			}
@@ -2137,11 +2137,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetStringAttribute(15007775);
+				return GetStringAttribute((int)ContactProperty.OtherAddressCountry);
 			}
 			set
 			{
-				SetAttribute(15007775, value);
+				SetAttribute((int)ContactProperty.OtherAddressCountry, value);
 				if (GetEvents()["OtherAddressCountryChanged"] != null)
 					((EventHandler)GetEvents()["OtherAddressCountryChanged"])(this, EventArgs.Empty);
 			}
@@ -2157,11 +2157,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetDateTimeAttribute(15794240);
+				return GetDateTimeAttribute((int)ContactProperty.Anniversary);
 			}
 			set
 			{
-				SetDateTimeAttribute(15794240, value);
+				SetDateTimeAttribute((int)ContactProperty.Anniversary, value);
 				if (GetEvents()[TextHelper.DecodeBase64Unicode("QQBuAG4AaQB2AGUAcgBzAGEAcgB5AEMAaABhAG4AZwBlAGQA")] != null)
 					((EventHandler)GetEvents()[TextHelper.DecodeBase64Unicode("QQBuAG4AaQB2AGUAcgBzAGEAcgB5AEMAaABhAG4AZwBlAGQA")])(this, EventArgs.Empty);
 			}
@@ -2177,11 +2177,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				return GetDateTimeAttribute(15728704);
+				return GetDateTimeAttribute((int)ContactProperty.Birthday);
 			}
 			set
 			{
-				SetDateTimeAttribute(15728704, value);
+				SetDateTimeAttribute((int)ContactProperty.Birthday, value);
 				if (GetEvents()["BirthdayChanged"] != null)
 					((EventHandler)GetEvents()["BirthdayChanged"])(this, EventArgs.Empty);
 			}
@@ -2203,7 +2203,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(9830431, value);
+				SetAttribute((int)ContactProperty.MobileTelephoneNumber, value);
 				mobileTelephoneNumber = value;
 				if (GetEvents()["MobileTelephoneNumberChanged"] != null)
 					((EventHandler)GetEvents()["MobileTelephoneNumberChanged"])(this, EventArgs.Empty);
@@ -2219,7 +2219,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			get
 			{
-				string result = GetStringAttribute(10944543);
+				string result = GetStringAttribute((int)ContactProperty.WebPage);
 				if (result == null || result.Length == 0)
 					return null;
 				try
@@ -2229,7 +2229,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 			}
 			set
 			{
-				SetAttribute(10944543, value == null ? string.Empty : value.ToString());
+				SetAttribute((int)ContactProperty.WebPage, value == null ? string.Empty : value.ToString());
 				if (GetEvents()["WebPageChanged"] != null)
 					((EventHandler)GetEvents()["WebPageChanged"])(this, EventArgs.Empty);
 			}
@@ -2302,21 +2302,21 @@ namespace Microsoft.WindowsMobile.PocketOutlook
 		{
 			IntPtr hProp = new IntPtr(0);
 			int[] attrs = {
-							  8519711,
-							  8585247,
-							  8650783,
-							  9043999,
-							  9175071,
-							  9437215,
-							  9895967,
-							  10027039,
-							  9830431,
-							  10158111,
-							  12714015,
-							  12910623,
-							  12845087,
-							  12779551,
-							  12648479
+							  (int)ContactProperty.FirstName,
+							  (int)ContactProperty.MiddleName,
+							  (int)ContactProperty.LastName,
+							  (int)ContactProperty.CompanyName,
+							  (int)ContactProperty.JobTitle,
+							  (int)ContactProperty.Email1Address,
+							  (int)ContactProperty.BusinessTelephoneNumber,
+							  (int)ContactProperty.HomeTelephoneNumber,
+							  (int)ContactProperty.MobileTelephoneNumber,
+							  (int)ContactProperty.BusinessFaxNumber,
+							  (int)ContactProperty.BusinessAddressCity,
+							  (int)ContactProperty.BusinessAddressCountry,
+							  (int)ContactProperty.BusinessAddressPostalCode,
+							  (int)ContactProperty.BusinessAddressState,
+							  (int)ContactProperty.BusinessAddressStreet
 						  };
 			IntPtr[] values = new IntPtr[attrs.Length];
 			int result = ContactNative.GetPropertyArray(sessionHandle, GetItemPointer(), ref hProp, ref attrs[0], ref values[0], (short)attrs.Length);
