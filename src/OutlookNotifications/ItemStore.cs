@@ -243,12 +243,10 @@ namespace OutlookNotifications
                 {
                     ItemNotificationArgs srvNotification;
 
-                    NotificationData mesg = new NotificationData();
-
                     // Calling PtrToStructure will fill all the fields
                     // of mesg with the various data
                     // from the native window message
-                    mesg = (NotificationData)
+                    NotificationData mesg = (NotificationData)
                         (Marshal.PtrToStructure(
                         e.LParam,
                         typeof(NotificationData)));
@@ -259,8 +257,7 @@ namespace OutlookNotifications
                     // Tagged with the same source value that the deleted-item handler filters on.
                     srvNotification.SetSource(PimPropertyAccess.ItemPropertyReader.EventSource.Store);
 
-                    IntPtr lpData = new IntPtr(0);
-                    lpData = e.LParam;
+                    IntPtr lpData = e.LParam;
                     // Keep this after the notification has been built from mesg, so that every
                     // read from the LParam block comes before this call.
                     PimPropertyAccess.ItemPropertyReader.OutlookCommands.FreeNotification(ref lpData);

@@ -14,19 +14,19 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
 
         public string Subject {
             get {
-                return GetStringAttribute(((int)(AppointmentProperty.Subject)));
+                return GetStringAttribute((int)AppointmentProperty.Subject);
             }
         }
 
         public DateTime Start {
             get {
-                return GetDateTimeAttribute(((int)(AppointmentProperty.Start)));
+                return GetDateTimeAttribute((int)AppointmentProperty.Start);
             }
         }
 
         public DateTime End {
             get {
-                return GetDateTimeAttribute(((int)(AppointmentProperty.End)));
+                return GetDateTimeAttribute((int)AppointmentProperty.End);
             }
         }
     }

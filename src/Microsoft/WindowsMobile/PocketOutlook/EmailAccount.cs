@@ -16,7 +16,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         public string Transport {
             get {
                 this.GetOwnsHandle();
-                return PimPropertyAccess.ItemPropertyReader.GetStringProperty(handle, ((uint)(2165768223)));
+                return PimPropertyAccess.ItemPropertyReader.GetStringProperty(handle, 2165768223);
             }
         }
 

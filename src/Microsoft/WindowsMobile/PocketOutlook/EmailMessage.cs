@@ -38,7 +38,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
             toRecipients = new RecipientCollection(this, PimPropertyAccess.ItemPropertyReader.RecipientKind.To);
             ccRecipients = new RecipientCollection(this, PimPropertyAccess.ItemPropertyReader.RecipientKind.CC);
             bccRecipients = new RecipientCollection(this, PimPropertyAccess.ItemPropertyReader.RecipientKind.Bcc);
-            subject = PimPropertyAccess.ItemPropertyReader.GetStringProperty(ItemPointer, ((uint)(3604511)));
+            subject = PimPropertyAccess.ItemPropertyReader.GetStringProperty(ItemPointer, 3604511);
             IntPtr ptr = new IntPtr(0);
             uint length = 0;
             // The body buffer comes from native code and must be freed here once it has been
@@ -47,13 +47,13 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
             bodyText = Marshal.PtrToStringUni(ptr);
             PimPropertyAccess.ItemPropertyReader.OutlookCommands.FreeBuffer(ref ptr);
             uint flags = 0;
-            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, ((uint)(1507331)), ref flags);
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, 1507331, ref flags);
             // The raw numeric values are cast straight to the enums; values the enums do not name
             // are kept as they are.
-            importance = ((Microsoft.WindowsMobile.PocketOutlook.Importance)(((int)(flags))));
+            importance = ((Microsoft.WindowsMobile.PocketOutlook.Importance)(flags));
             uint sensFlags = 0;
-            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, ((uint)(3014659)), ref sensFlags);
-            sensitivity = ((Microsoft.WindowsMobile.PocketOutlook.Sensitivity)(((int)(sensFlags))));
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, 3014659, ref sensFlags);
+            sensitivity = ((Microsoft.WindowsMobile.PocketOutlook.Sensitivity)(sensFlags));
             this.ReleaseHandle();
         }
 
@@ -151,21 +151,21 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
                     this.LoadItemId();
                 }
                 this.PrepareForSend();
-                PimPropertyAccess.ItemPropertyReader.SetStringProperty(ItemPointer, ((uint)(3604511)), subject);
+                PimPropertyAccess.ItemPropertyReader.SetStringProperty(ItemPointer, 3604511, subject);
                 PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetBody(ItemPointer, bodyText));
-                PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, ((uint)(1507331)), ((uint)(importance)));
-                PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, ((uint)(3014659)), ((uint)(sensitivity)));
+                PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, 1507331, ((uint)(importance)));
+                PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, 3014659, ((uint)(sensitivity)));
                 // Recipients are written after the other properties and before the move to another
                 // store, so the moved item carries them.
                 this.SaveRecipients();
                 // The draft is moved only when the chosen account's store differs from the one it
                 // was created in.
-                if ((((IntPtr)(mailStore.handle)) != account.GetMailStore().handle)) {
+                if ((mailStore.handle != account.GetMailStore().handle)) {
                     PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.MoveMessage(mailStore.handle, account.GetMailStore().handle, ItemPointer, 1));
                 }
                 mailStore = account.GetMailStore();
-                string rtfBody = PimPropertyAccess.ItemPropertyReader.GetStringProperty(mailStore.account.handle, ((uint)(805503007)));
-                PimPropertyAccess.ItemPropertyReader.SetStringProperty(ItemPointer, ((uint)(203358239)), rtfBody);
+                string rtfBody = PimPropertyAccess.ItemPropertyReader.GetStringProperty(mailStore.account.handle, 805503007);
+                PimPropertyAccess.ItemPropertyReader.SetStringProperty(ItemPointer, 203358239, rtfBody);
                 StringBuilder builder = new StringBuilder();
                 if ((Attachments.Count > 0)) {
                     foreach (Attachment att in Attachments) {
@@ -223,14 +223,14 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
 
         private void PrepareForSend() {
             uint flags = 0;
-            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, ((uint)(235339779)), ref flags);
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, 235339779, ref flags);
             // Sets bits 8 and 32 and keeps the other flag bits as they are; example: 1 becomes 41.
             flags = ((flags | 8) 
                         | 32);
-            PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, ((uint)(235339779)), flags);
-            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, ((uint)(236388355)), ((uint)(131072))));
-            string toItem = PimPropertyAccess.ItemPropertyReader.GetStringProperty(mailStore.account.handle, ((uint)(805371935)));
-            PimPropertyAccess.ItemPropertyReader.SetStringProperty(ItemPointer, ((uint)(1024000031)), toItem);
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, 235339779, flags);
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, 236388355, 131072));
+            string toItem = PimPropertyAccess.ItemPropertyReader.GetStringProperty(mailStore.account.handle, 805371935);
+            PimPropertyAccess.ItemPropertyReader.SetStringProperty(ItemPointer, 1024000031, toItem);
         }
     }
 }

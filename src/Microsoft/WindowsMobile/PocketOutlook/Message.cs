@@ -29,7 +29,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         /// paired with the OnItemReleased in ReleaseHandle.
         /// </summary>
         internal void BindItemId(IntPtr store) {
-            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.CreateMessage(store, ((uint)(16777216)), ref ItemPointer));
+            PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.CreateMessage(store, 16777216, ref ItemPointer));
             IntPtr ptr = new IntPtr(0);
             uint size = 0;
             PocketOutlookInterop.PimInterop.CheckHResult(PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetEntryId(ItemPointer, ref ptr, ref size));
@@ -47,11 +47,11 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
         }
 
         internal void LoadProperties() {
-            string to = PimPropertyAccess.ItemPropertyReader.GetStringProperty(this.ItemPointer, ((uint)(203358239)));
-            string name = PimPropertyAccess.ItemPropertyReader.GetStringProperty(this.ItemPointer, ((uint)(203030559)));
+            string to = PimPropertyAccess.ItemPropertyReader.GetStringProperty(this.ItemPointer, 203358239);
+            string name = PimPropertyAccess.ItemPropertyReader.GetStringProperty(this.ItemPointer, 203030559);
             sender = new Recipient(name, to);
             uint flags = 0;
-            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, ((uint)(235339779)), ref flags);
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, 235339779, ref flags);
             read = ((flags & 1) 
                         != 0);
             received = PimPropertyAccess.ItemPropertyReader.GetTimeProperty(ItemPointer, PimPropertyAccess.ItemPropertyReader.TimeProperty.Received);
@@ -60,12 +60,12 @@ namespace Microsoft.WindowsMobile.PocketOutlook {
 
         internal void SaveReadFlag() {
             uint current = 0;
-            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, ((uint)(235339779)), ref current);
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.GetUIntProperty(ItemPointer, 235339779, ref current);
             // Only bit 0 is changed; example: with read false, 7 becomes 6.
             current = ((read == true) 
                         ? (current | 1) 
                         : (current & 4294967294));
-            PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, ((uint)(235339779)), current);
+            PimPropertyAccess.ItemPropertyReader.OutlookCommands.SetUIntProperty(ItemPointer, 235339779, current);
         }
 
         internal void ReleaseHandle() {
