@@ -39,7 +39,7 @@ public class CalendarTests
             Assert.Equal("Review", review.Subject);
             Assert.Equal(new DateTime(2025, 3, 4, 9, 0, 0), review.Start);
             Assert.Equal(new DateTime(2025, 3, 4, 10, 0, 0), review.End);
-            Assert.Equal(MonthViewAppointmentSerie.None, calendar.GetSerie(new DateTime(2025, 3, 4)));
+            Assert.Equal(MonthViewAppointmentSerie.None, calendar.GetSerie(new DateTime(2025, 3, 4), calendar.GetAppointments(new DateTime(2025, 3, 4))));
             calendar.Close();
         }
     }
@@ -49,9 +49,9 @@ public class CalendarTests
     {
         using (Calendar calendar = Open())
         {
-            Assert.Equal(MonthViewAppointmentSerie.Start, calendar.GetSerie(new DateTime(2025, 3, 10)));
-            Assert.Equal(MonthViewAppointmentSerie.Mid, calendar.GetSerie(new DateTime(2025, 3, 11)));
-            Assert.Equal(MonthViewAppointmentSerie.End, calendar.GetSerie(new DateTime(2025, 3, 12)));
+            Assert.Equal(MonthViewAppointmentSerie.Start, calendar.GetSerie(new DateTime(2025, 3, 10), calendar.GetAppointments(new DateTime(2025, 3, 10))));
+            Assert.Equal(MonthViewAppointmentSerie.Mid, calendar.GetSerie(new DateTime(2025, 3, 11), calendar.GetAppointments(new DateTime(2025, 3, 11))));
+            Assert.Equal(MonthViewAppointmentSerie.End, calendar.GetSerie(new DateTime(2025, 3, 12), calendar.GetAppointments(new DateTime(2025, 3, 12))));
             Assert.Empty(calendar.GetAppointments(new DateTime(2025, 3, 13)));
             calendar.Close();
         }
@@ -63,7 +63,7 @@ public class CalendarTests
         using (Calendar calendar = Open())
         {
             Assert.Single(calendar.GetAppointments(new DateTime(2025, 3, 20)));
-            Assert.Equal(MonthViewAppointmentSerie.None, calendar.GetSerie(new DateTime(2025, 3, 20)));
+            Assert.Equal(MonthViewAppointmentSerie.None, calendar.GetSerie(new DateTime(2025, 3, 20), calendar.GetAppointments(new DateTime(2025, 3, 20))));
             Assert.Empty(calendar.GetAppointments(new DateTime(2025, 3, 21)));
             calendar.Close();
         }

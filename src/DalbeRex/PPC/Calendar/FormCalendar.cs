@@ -206,12 +206,12 @@ namespace DalbeRex.PPC.Calendar
 
 
 		/// <summary>
-		/// Where the day lies in the first appointment of the day that runs over several days;
-		/// None when no such appointment covers it.
+		/// Where the day lies in the first of its appointments (from GetAppointments) that runs
+		/// over several days; None when no such appointment covers it.
 		/// </summary>
-		internal MonthViewAppointmentSerie GetSerie(DateTime day)
+		internal MonthViewAppointmentSerie GetSerie(DateTime day, ArrayList dayAppointments)
 		{
-			foreach (Appointment appointment in GetAppointments(day))
+			foreach (Appointment appointment in dayAppointments)
 			{
 				DateTime first = appointment.Start.Date;
 				DateTime last = GetLastDay(appointment);
@@ -344,11 +344,12 @@ namespace DalbeRex.PPC.Calendar
 					g.DrawRectangle(penToday, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
 				g.DrawString(day.Day.ToString(format), smallFont, day.Month == month.Month ? brushFore : brushOtherMonth, rect.X + 2, rect.Y + 1);
 
-				if (GetAppointments(day).Count == 0)
+				ArrayList dayAppointments = GetAppointments(day);
+				if (dayAppointments.Count == 0)
 					continue;
 				// A series is one bar through its days; a day with other appointments gets a mark.
 				int barY = rect.Bottom - 5;
-				switch (GetSerie(day))
+				switch (GetSerie(day, dayAppointments))
 				{
 					case MonthViewAppointmentSerie.Start:
 						g.FillRectangle(brushAppointment, rect.X + rect.Width / 2, barY, rect.Width - rect.Width / 2, 3);
